@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// 45 give adclip {3, 1} and adclipdelay {30, 15}. The gaps are counted in frames, so replay at a
 /// different frame rate changes the tempo.
 /// </summary>
-public class Pitch_PadsController : MonoBehaviour
+public class PianoController : MonoBehaviour
 {
 
     public int presentClipNum;
@@ -38,7 +38,7 @@ public class Pitch_PadsController : MonoBehaviour
     /// <summary>
     /// Set in Start, so it refers to the most recently started instance.
     /// </summary>
-    public static Pitch_PadsController mee =null;
+    public static PianoController mee =null;
     void Start()
     {
         clickOnDrums = true;
