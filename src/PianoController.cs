@@ -388,7 +388,7 @@ public class PianoController : MonoBehaviour
             myAudiosource[19].Play();
             if (iRecord)
             {
-                presentClipNum = 9;
+                presentClipNum = 20;
                 adclip.Add(presentClipNum);
                 adclipdelay.Add(delayValue);
                 delayValue = 0;
@@ -473,12 +473,12 @@ public class PianoController : MonoBehaviour
             {
                 print(adclip.Count + "adclip.Count");
                 print(adclip[i]);
+                // Advanced first, so lessdelay arms the gap before the next entry.
+                playValue++;
                 if (adclip[i] == 1)
                 {
                     myAudiosource[0].clip = soundsToPlay[0]; ;
                     myAudiosource[0].Play();
-                    // lessdelay runs before the playValue++ below, so it reads adclipdelay at the
-                    // index just played.
                     lessdelay();
                 }
                 if (adclip[i] == 2)
@@ -583,10 +583,42 @@ public class PianoController : MonoBehaviour
                     myAudiosource[17].Play();
                     lessdelay();
                 }
-              
-                // A value with no branch above plays nothing and skips lessdelay. iPlay then stays
-                // false and replay halts at this entry, even though playValue still advances.
-                playValue++;
+                if (adclip[i] == 19)
+                {
+                    myAudiosource[18].clip = soundsToPlay[18];
+                    myAudiosource[18].Play();
+                    lessdelay();
+                }
+                if (adclip[i] == 20)
+                {
+                    myAudiosource[19].clip = soundsToPlay[19];
+                    myAudiosource[19].Play();
+                    lessdelay();
+                }
+                if (adclip[i] == 21)
+                {
+                    myAudiosource[20].clip = soundsToPlay[20];
+                    myAudiosource[20].Play();
+                    lessdelay();
+                }
+                if (adclip[i] == 22)
+                {
+                    myAudiosource[21].clip = soundsToPlay[21];
+                    myAudiosource[21].Play();
+                    lessdelay();
+                }
+                if (adclip[i] == 23)
+                {
+                    myAudiosource[22].clip = soundsToPlay[22];
+                    myAudiosource[22].Play();
+                    lessdelay();
+                }
+                if (adclip[i] == 24)
+                {
+                    myAudiosource[23].clip = soundsToPlay[23];
+                    myAudiosource[23].Play();
+                    lessdelay();
+                }
                 return;
             }
         }

@@ -80,12 +80,15 @@ public class JobTests
 	}
 
 	[Fact]
-	public void RecordThenPlaySavesTheTakeAndReplaysIt ()
+	public void RecordThenPlaySavesTheTakeAndReplaysItWithItsOwnGaps ()
 	{
 		OpenGame ();
-		var plays = Plays (RecordAndPlay ("Pads Pad3", "wait 0.5", "Pads Pad1"));
-		Assert.Equal (new[] { 3, 1 }, PlayerPrefsX.GetIntArray ("Save1"));
-		Assert.Equal (new[] { "pad3", "pad1", "pad3", "pad1" }, plays.Select (p => p.clip));
+		var plays = Plays (RecordAndPlay ("Pads Pad3", "wait 0.5", "Pads Pad21", "wait 0.25", "Pads Pad20"));
+		Assert.Equal (new[] { 3, 21, 20 }, PlayerPrefsX.GetIntArray ("Save1"));
+		var replay = plays.Skip (3).ToArray ();
+		Assert.Equal (new[] { "pad3", "pad21", "pad20" }, replay.Select (p => p.clip));
+		Assert.InRange (replay[1].frame - replay[0].frame, 29, 31);
+		Assert.InRange (replay[2].frame - replay[1].frame, 14, 16);
 	}
 
 	[Fact]
