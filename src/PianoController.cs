@@ -657,6 +657,8 @@ public class PianoController : MonoBehaviour
 
         PlayerPrefsX.SetIntArray("Save" + unitIndex, myArr);
         PlayerPrefsX.SetIntArray("Savedelay" + unitIndex, myArr2);
+        // Marks the slot filled for SavedSoundsHolder.
+        PlayerPrefs.SetInt("SongKey_" + unitIndex, 1);
         // Clearing keeps the next recording from appending to this one.
         adclipdelay.Clear();
         adclip.Clear();

@@ -67,8 +67,8 @@ public class SavedSoundsHolder : MonoBehaviour
     /// <summary>
     /// A slot counts as filled when PianoController.unitIndex equals its number or PlayerPrefs
     /// "SongKey_1" is 1. A missing key reads 0, so a slot with neither shows the empty warning. A
-    /// filled slot hides its own play button. SecondSong to TenthSong repeat this with their own
-    /// number and key.
+    /// filled slot hides its own play button and replays its take. SecondSong to TenthSong repeat
+    /// this with their own number and key.
     /// </summary>
     public void FirstSong()
     {
@@ -84,6 +84,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play1_.SetActive(false);
+            PianoController.mee.getalldata(1);
         }
         // Shows every other slot's play button, so at most one slot appears active.
         play2_.SetActive(true);
@@ -109,6 +110,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play2_.SetActive(false);
+            PianoController.mee.getalldata(2);
         }
         play1_.SetActive(true);
         play3_.SetActive(true);
@@ -132,6 +134,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play3_.SetActive(false);
+            PianoController.mee.getalldata(3);
         }
      
         play1_.SetActive(true);
@@ -155,6 +158,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play4_.SetActive(false);
+            PianoController.mee.getalldata(4);
         }
         play1_.SetActive(true);
         play2_.SetActive(true);
@@ -178,6 +182,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play5_.SetActive(false);
+            PianoController.mee.getalldata(5);
         }
         play1_.SetActive(true);
         play2_.SetActive(true);
@@ -201,6 +206,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play6_.SetActive(false);
+            PianoController.mee.getalldata(6);
         }
         play1_.SetActive(true);
         play2_.SetActive(true);
@@ -224,6 +230,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play7_.SetActive(false);
+            PianoController.mee.getalldata(7);
         }
         play1_.SetActive(true);
         play2_.SetActive(true);
@@ -247,6 +254,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play8_.SetActive(false);
+            PianoController.mee.getalldata(8);
         }
         play1_.SetActive(true);
         play2_.SetActive(true);
@@ -270,6 +278,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play9_.SetActive(false);
+            PianoController.mee.getalldata(9);
         }
         play1_.SetActive(true);
         play2_.SetActive(true);
@@ -293,6 +302,7 @@ public class SavedSoundsHolder : MonoBehaviour
         else
         {
             play10_.SetActive(false);
+            PianoController.mee.getalldata(10);
         }
         play1_.SetActive(true);
         play2_.SetActive(true);

@@ -164,15 +164,16 @@ public class JobTests
 	}
 
 	[Fact]
-	public void SavedSlotsPlayPauseAndWarnWhenEmpty ()
+	public void SavedSlotsReplayTheirTakePauseAndWarnWhenEmpty ()
 	{
 		OpenGame ();
-		RecordAndPlay ("Pads Pad2");
-		Run ("SavedSoundsHolder FirstSong");
+		RecordAndPlay ("Pads Pad2", "wait 0.5", "Pads Pad6");
+		RecordAndPlay ("Pads Pad5");
+		Assert.Equal (new[] { "pad2" }, Plays (Run ("SavedSoundsHolder FirstSong", "wait 0.1")).Select (p => p.clip));
 		Assert.False (Object ("Play1_").activeSelf);
-		Run ("SavedSoundsHolder Pause1");
+		Assert.Empty (Plays (Run ("SavedSoundsHolder Pause1", "wait 1")));
 		Assert.True (Object ("Play1_").activeSelf);
-		Run ("SavedSoundsHolder SecondSong", "wait 0.2");
+		Run ("SavedSoundsHolder ThirdSong", "wait 0.2");
 		Assert.Equal (1f, Scale ("EmptyImg").x);
 		Run ("wait 1");
 		Assert.Equal (0f, Scale ("EmptyImg").x);
