@@ -30,9 +30,13 @@ public class MenuButtonEventHandler : MonoBehaviour {
 	{
 		Debug.Log ("setting Click");
 		Setting_UI.SetActive (true);
+		SettingBtnFront ();
 	}
 	private void SettingBtnFront ()
 	{
+		iTween.ScaleTo (Setting_UI, 
+		                iTween.Hash ("x", 1 , "y", 1 , "time", 0.2f, "delay", 0,
+		             "easetype", iTween.EaseType.linear, "islocal", true));
 	}
 	public void CloseBtnClick ()
 	{

@@ -52,6 +52,16 @@ public class JobTests
 	}
 
 	[Fact]
+	public void SettingsPanelOpensAndCloses ()
+	{
+		Run ("MenuButtonEventHandler SettingBtnClick", "wait 0.3");
+		Assert.True (Object ("Setting_UI").activeSelf);
+		Assert.Equal (1f, Scale ("Setting_UI").x);
+		Run ("MenuButtonEventHandler CloseBtnClick_Setting", "wait 0.3");
+		Assert.Equal (0f, Scale ("Setting_UI").x);
+	}
+
+	[Fact]
 	public void MoreGamesAndShareReachTheirStandInsInTheMenuAndOnTheGameScreen ()
 	{
 		string menu = Run ("MenuButtonEventHandler MgBtnClick", "MenuButtonEventHandler ShareBtnClick_Setting");
