@@ -31,7 +31,7 @@ public static class Program
 			return;
 		string rest = string.Join (" ", words.Skip (1));
 		if (words[0] == "wait" && float.TryParse (rest, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) {
-			for (int frame = 0; frame < Math.Round (seconds * Engine.FramesPerSecond); frame++)
+			for (long frames = (long)Math.Round (seconds * Engine.FramesPerSecond); frames > 0; frames--)
 				Engine.RunFrame ();
 		} else if (words[0] == "show") {
 			Show (rest);

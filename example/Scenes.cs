@@ -69,7 +69,7 @@ public static class Scenes
 		Make ("ThemeSelection").AddComponent<ThemeSelection> ().All_Set = Make ("All_Set", false);
 		var saved = Make ("SavedSoundsHolder").AddComponent<SavedSoundsHolder> ();
 		saved.emptyImg = Make ("EmptyImg");
-		saved.emptyImg.transform.localScale = new Vector3 (0, 0, 0);
+		saved.emptyImg.transform.localScale = new Vector3 (0, 0, 1);
 		for (int slot = 1; slot <= 10; slot++)
 			Make ("Play" + slot + "_");
 
@@ -88,7 +88,7 @@ public static class Scenes
 	static GameObject Holder<T> (string name, string panel) where T : SavedSongs_UiTween, new ()
 	{
 		var holder = Make (name);
-		holder.transform.localScale = new Vector3 (0, 0, 0);
+		holder.transform.localScale = new Vector3 (0, 0, 1);
 		holder.AddComponent<T> ().panel = Make (panel, false);
 		return holder;
 	}
