@@ -49,6 +49,7 @@ public static class Scenes
 		game.myCamera = Make ("Main Camera");
 		game.myCamera.AddComponent<MenuCamera> ().enabled = false;
 		Make ("UI").AddComponent<Canvas> ();
+		Make ("Volume Slider").AddComponent<Slider> ();
 		foreach (var name in new[] { "RecordBtn", "PlayBtn" }) {
 			var button = Make (name);
 			button.AddComponent<Image> ();

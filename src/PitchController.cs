@@ -32,7 +32,7 @@ public class PitchController : MonoBehaviour
         GameObject[] gameObjects = GameObject.FindGameObjectsWithTag("SoundTag");
         for (int i = 0; i < gameObjects.Length; i++)
         {
-            gameObjects[i] = gameObjects[i].GetComponent<GameObject>();
+            gameObjects[i] = gameObjects[i].gameObject;
             Debug.Log("tagged object");
         }
         Debug.Log("gameobjects::" + gameObjects.Length);

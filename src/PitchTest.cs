@@ -31,7 +31,7 @@ public class PitchTest : MonoBehaviour
         GameObject[] gameObjects = GameObject.FindGameObjectsWithTag("SoundTag");
         for (int i = 0; i < gameObjects.Length; i++)
         {
-            gameObjects[i] = gameObjects[i].GetComponent<GameObject>();
+            gameObjects[i] = gameObjects[i].gameObject;
             Debug.Log("tagged object");
         }
         Debug.Log("gameobjects::" + gameObjects.Length);
