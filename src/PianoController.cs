@@ -477,13 +477,13 @@ public class PianoController : MonoBehaviour
                 playValue++;
                 if (adclip[i] == 1)
                 {
-                    myAudiosource[0].clip = soundsToPlay[0]; ;
+                    myAudiosource[0].clip = soundsToPlay[0];
                     myAudiosource[0].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 2)
                 {
-                    myAudiosource[1].clip = soundsToPlay[1]; ;
+                    myAudiosource[1].clip = soundsToPlay[1];
                     myAudiosource[1].Play();
                     lessdelay();
                 }
@@ -495,67 +495,67 @@ public class PianoController : MonoBehaviour
                 }
                 if (adclip[i] == 4)
                 {
-                    myAudiosource[3].clip = soundsToPlay[3]; ;
+                    myAudiosource[3].clip = soundsToPlay[3];
                     myAudiosource[3].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 5)
                 {
-                    myAudiosource[4].clip = soundsToPlay[4]; ;
+                    myAudiosource[4].clip = soundsToPlay[4];
                     myAudiosource[4].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 6)
                 {
-                    myAudiosource[5].clip = soundsToPlay[5]; ;
+                    myAudiosource[5].clip = soundsToPlay[5];
                     myAudiosource[5].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 7)
                 {
-                    myAudiosource[6].clip = soundsToPlay[6]; ;
+                    myAudiosource[6].clip = soundsToPlay[6];
                     myAudiosource[6].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 8)
                 {
-                    myAudiosource[7].clip = soundsToPlay[7]; ;
+                    myAudiosource[7].clip = soundsToPlay[7];
                     myAudiosource[7].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 9)
                 {
-                    myAudiosource[8].clip = soundsToPlay[8]; ;
+                    myAudiosource[8].clip = soundsToPlay[8];
                     myAudiosource[8].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 10)
                 {
-                    myAudiosource[9].clip = soundsToPlay[9]; ;
+                    myAudiosource[9].clip = soundsToPlay[9];
                     myAudiosource[9].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 11)
                 {
-                    myAudiosource[10].clip = soundsToPlay[10]; ;
+                    myAudiosource[10].clip = soundsToPlay[10];
                     myAudiosource[10].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 12)
                 {
-                    myAudiosource[11].clip = soundsToPlay[11]; ;
+                    myAudiosource[11].clip = soundsToPlay[11];
                     myAudiosource[11].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 13)
                 {
-                    myAudiosource[12].clip = soundsToPlay[12]; ;
+                    myAudiosource[12].clip = soundsToPlay[12];
                     myAudiosource[12].Play();
                     lessdelay();
                 }
                 if (adclip[i] == 14)
                 {
-                    myAudiosource[13].clip = soundsToPlay[13]; ;
+                    myAudiosource[13].clip = soundsToPlay[13];
                     myAudiosource[13].Play();
                     lessdelay();
                 }
